@@ -1,0 +1,351 @@
+using System;
+using System.ComponentModel;
+using System.Windows.Forms;
+
+namespace WindowsFormsApplication1
+{
+    public partial class OrderDlg : Form
+    {
+        private IContainer components = null;
+        public string str = "";
+        /// <summary>
+        /// Stored form of the choice, read on load. It holds up to three "column, asc" or "column,
+        /// desc" entries joined by '|', e.g. "Name, asc|Age, desc". Empty or null means there is no
+        /// previous choice.
+        /// </summary>
+        public string str_selected = "";
+        private string createsql = "";
+        private string orderstr = "";
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (this.components != null))
+                this.components.Dispose();
+
+            base.Dispose(disposing);
+        }
+
+        // ===================================加载
+        public OrderDlg()
+        {
+            InitializeComponent();
+        }
+        private void OrderDlg_Load(object sender, System.EventArgs e)
+        {
+            this.Text = "生成Order语句";
+
+            button1.DialogResult = DialogResult.OK;
+            button2.DialogResult = DialogResult.Cancel;
+            // Each level starts as ascending. initselect switches a level to descending where its
+            // stored entry says so.
+            forder1.Select();
+            forder3.Select();
+            forder5.Select();
+            // When there is no stored choice, only the first level is filled, with nothing
+            // selected. The other two stay disabled until a column is picked.
+            if ((str_selected == "") || (str_selected == null))
+            {
+                groupBox2.Enabled = false;
+                groupBox3.Enabled = false;
+                getfield(tablename, order1, str_selected);
+            }
+            else
+            {                
+                initselect();
+            }
+            // Runs after initselect, so the box shows the stored text as given, replacing what the
+            // selection events built.
+            order_str.Text = str_selected;
+        }
+
+        /// <summary>
+        /// Restores the levels in order. Selecting a column raises its SelectedIndexChanged
+        /// handler, which enables and refills the next level. So level 2 must be restored before
+        /// level 3, or level 3's list would be reloaded with nothing selected.
+        /// </summary>
+        private void initselect()
+        {
+            string[] i = str_selected.Split('|');
+            for (int j = 0; j < i.Length; j++)
+            {
+                // Each entry must contain a comma, or p[1] throws. A column name containing ',' or
+                // '|' would be split apart here.
+                string[] p = i[j].Split(',');
+                string i_1 = p[0].ToString().Trim();
+                string i_2 = p[1].ToString().Trim();
+                // Entries beyond the third are ignored.
+                switch (j + 1)
+                {
+                    case 1:
+                        getfield(tablename, order1, i_1);
+                        // Anything other than exactly "asc" after trimming restores as descending.
+                        if (i_2 == "asc")
+                        {
+                            forder1.Select();
+                        }
+                        else
+                        {
+                            forder2.Select();
+                        }
+                        // The level 1 handler has already locked the third level. It stays locked
+                        // unless a second entry follows, whose handler enables it again.
+                        groupBox3.Enabled = false;
+                        break;
+                    case 2:
+                        getfield(tablename, order2, i_1);
+                        if (i_2 == "asc")
+                        {
+                            forder3.Select();
+                        }
+                        else
+                        {
+                            forder4.Select();
+                        }
+                        break;
+                    case 3:
+                        getfield(tablename, order3, i_1);
+                        if (i_2 == "asc")
+                        {
+                            forder5.Select();
+                        }
+                        else
+                        {
+                            forder6.Select();
+                        }
+                        break;
+                }
+            }
+        }
+
+        // 得到用户表，用户字段等
+        private void getfield(string table2, ComboBox form_field,string str_selected)
+        {
+            // Fills form_field with the columns of table2 and selects the one named by the
+            // parameter str_selected, not the field. If nothing matches, nothing is selected. Type
+            // 1 reads the OLE DB schema, and 2 or 3 query SysColumns. Any other value leaves the
+            // list untouched.
+            Data.DBConn dbconn;
+            switch (db_type0)
+            {
+                case 1:
+                    dbconn = new Data.DBConn();
+                    System.Data.OleDb.OleDbConnection oleDbConnection = dbconn.getAccessConn(server_txt0);
+                    int flag_getindex = -1;
+                    try
+                    {
+                        oleDbConnection.Open();
+                        System.Data.DataTable Columns = new System.Data.DataTable();
+                        // The restrictions are catalog, schema, table and column, and only the
+                        // table is filtered.
+                        Columns = oleDbConnection.GetOleDbSchemaTable(System.Data.OleDb.OleDbSchemaGuid.Columns, new object[] { null, null, table2, null });
+                        form_field.Items.Clear();
+                        for (int i = 0; i < Columns.Rows.Count; i++)
+                        {
+                            string insert_field_name_trim = Columns.Rows[i]["COLUMN_NAME"].ToString();
+                            form_field.Items.Add(insert_field_name_trim);
+                            if (str_selected == insert_field_name_trim)
+                            {
+                                flag_getindex = i;
+                            }
+                        }
+                        oleDbConnection.Dispose();
+                        oleDbConnection.Close();
+                    }
+                    catch (Exception)
+                    {
+                        throw;
+                    }
+                    finally
+                    {
+                        oleDbConnection = null;
+                    }
+                    form_field.SelectedIndex = flag_getindex;
+                    break;
+                case 2:
+                case 3:                     
+                    flag_getindex = -1;
+                    dbconn = new Data.DBConn();
+                    System.Data.SqlClient.SqlConnection sqlconnection = dbconn.getSqlConn(server_txt0, db_name0, user_name0, user_pass0);
+                    try
+                    {
+                        sqlconnection.Open();
+                        string s = "Select Name from SysColumns Where id=Object_Id(@table2) order by syscolumns.colid ";
+                        System.Data.SqlClient.SqlCommand thisCommand = new System.Data.SqlClient.SqlCommand(s, sqlconnection);
+                        // A null table name is sent as empty text, which matches no object, so no
+                        // rows come back.
+                        thisCommand.Parameters.AddWithValue("@table2", table2 ?? "");
+                        // The query runs once only to see whether the table has any column, and
+                        // the list is replaced only then. Otherwise the old items stay and the
+                        // selection is cleared.
+                        if (thisCommand.ExecuteScalar() != null)
+                        {
+                            int i = 0;
+                            form_field.Items.Clear();
+                            System.Data.SqlClient.SqlDataReader thisReader = thisCommand.ExecuteReader();
+                            while (thisReader.Read())
+                            {
+                                String insert_field_name_trim = "";
+                                insert_field_name_trim = thisReader["Name"].ToString();
+                                form_field.Items.Add(insert_field_name_trim);
+                                if (str_selected == insert_field_name_trim)
+                                {
+                                    flag_getindex = i;
+                                }
+                                // i counts the rows read, so it matches the index of the item just
+                                // added.
+                                i++;
+                            }
+                            thisReader.Dispose();
+                            thisReader.Close();
+                        }
+                        sqlconnection.Dispose();
+                        sqlconnection.Close();
+                    }
+                    catch (Exception)
+                    {
+                        throw;
+                    }
+                    finally
+                    {
+                        sqlconnection = null;
+                    }
+                    form_field.SelectedIndex = flag_getindex;
+                    break;
+            }
+        }
+
+        // 生成排序语句
+        private void createordersql()
+        {
+            // Rebuilds both outputs from scratch on every change. Name ascending then Age
+            // descending gives "order by Name asc,Age desc" and "Name, asc|Age, desc". Nothing is
+            // written unless level 1 has a column.
+            createsql = "order by ";
+            orderstr = "";
+            if (order1.SelectedIndex >= 0)
+            {
+                string[] i = new string[5];
+                i[0] = "";
+                i[1] = "";
+                i[2] = "";
+                i[3] = "";
+                string[] j = new string[5];
+                j[0] = "";
+                j[1] = "";
+                j[2] = "";
+                j[3] = "";
+                string s;
+                if (order1.SelectedIndex >= 0)
+                {
+                    s = order1.Items[order1.SelectedIndex].ToString();
+                    i[0] += s;
+                    j[0] = j[0] + s + ",";
+                    if (forder1.Checked)
+                    {
+                        i[0] += " asc,";
+                        j[0] += " asc,";
+                    }
+                    if (forder2.Checked)
+                    {
+                        i[0] += " desc,";
+                        j[0] += " desc,";
+                    }
+                    createsql+= i[0];
+                    j[0] = j[0].Substring(0, j[0].Length - 1) + "|";
+                    orderstr += j[0];
+                }
+                if (order2.SelectedIndex >= 0)
+                {
+                    s = order2.Items[order2.SelectedIndex].ToString();
+                    i[1] += s;
+                    j[1] = j[1] + s + ",";
+                    if (forder3.Checked)
+                    {
+                        i[1] += " asc,";
+                        j[1] += " asc,";
+                    }
+                    if (forder4.Checked)
+                    {
+                        i[1] += " desc,";
+                        j[1] += " desc,";
+                    }
+                    createsql+= i[1];
+                    j[1] = j[1].Substring(0, j[1].Length - 1) + "|";
+                    orderstr += j[1];
+                }
+                if (order3.SelectedIndex >= 0)
+                {
+                    s = order3.Items[order3.SelectedIndex].ToString();
+                    i[2] += s;
+                    j[2] = j[2] + s + ",";
+
+                    if (forder5.Checked)
+                    {
+                        i[2] += " asc,";
+                        j[2] += " asc,";
+                    }
+                    if (forder6.Checked)
+                    {
+                        i[2] += " desc,";
+                        j[2] += " desc,";
+                    }
+                    createsql+= i[2];
+                    j[2] = j[2].Substring(0, j[2].Length - 1) + "|";
+                    orderstr += j[2];
+                }
+                // Drops the comma and the '|' left after the last level.
+                order_sql.Text=createsql.Substring(0,createsql.Length -1);
+                order_str.Text = orderstr.Substring(0, orderstr.Length - 1); 
+            }
+        }
+        private void order1_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (order1.SelectedIndex >= 0)
+            {
+                groupBox2.Enabled = true;
+                groupBox3.Enabled = false;
+                // Choosing a first column reloads level 2 with nothing selected and locks level 3
+                // until a second column is chosen.
+                getfield(tablename, order2, "");
+            }
+            createordersql();
+        }
+        private void order2_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (order2.SelectedIndex >= 0)
+            {
+                groupBox3.Enabled = true;
+                getfield(tablename, order3, "");
+            }
+            createordersql();
+        }
+        private void forder1_CheckedChanged(object sender, EventArgs e)
+        {
+            createordersql();
+        }
+        private void forder2_CheckedChanged(object sender, EventArgs e)
+        {
+            createordersql();
+        }
+        private void forder3_CheckedChanged(object sender, EventArgs e)
+        {
+            createordersql();
+        }
+        private void forder4_CheckedChanged(object sender, EventArgs e)
+        {
+            createordersql();
+        }
+        private void forder5_CheckedChanged(object sender, EventArgs e)
+        {
+            createordersql();
+        }
+        private void forder6_CheckedChanged(object sender, EventArgs e)
+        {
+            createordersql();
+        }
+        private void order3_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            createordersql();
+        }
+    }
+}

@@ -1,0 +1,37 @@
+namespace Data
+{
+   public class DBConn
+	{
+		public System.Data.OleDb.OleDbConnection getconn()
+		{
+			// The file is looked up in the application base directory, not the current working
+			// directory.
+			string connString = @"Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + System.AppDomain.CurrentDomain.BaseDirectory + "\\db1.mdb";
+			// The connection is returned unopened; the caller opens, closes and disposes it.
+			System.Data.OleDb.OleDbConnection myConn = new System.Data.OleDb.OleDbConnection(connString);
+			return myConn;
+		}
+
+		public System.Data.OleDb.OleDbConnection getAccessConn(string tablepath)
+		{
+			string connString = @"Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + tablepath;
+			System.Data.OleDb.OleDbConnection myConn = new System.Data.OleDb.OleDbConnection(connString);
+			return myConn;
+		}
+
+		public System.Data.SqlClient.SqlConnection getSqlConn(string server_txt, string db_name, string user_name, string user_pass)
+		{
+			System.Data.SqlClient.SqlConnectionStringBuilder builder = new System.Data.SqlClient.SqlConnectionStringBuilder();
+			// The builder escapes values containing semicolons or quotes, and its property setters
+			// reject null, so each argument falls back to an empty string.
+			builder.DataSource = server_txt ?? "";
+			builder.InitialCatalog = db_name ?? "";
+			builder.PersistSecurityInfo = true;
+			builder.UserID = user_name ?? "";
+			builder.Password = user_pass ?? "";
+			string connString = builder.ConnectionString;
+			System.Data.SqlClient.SqlConnection myConn = new System.Data.SqlClient.SqlConnection(connString);
+			return myConn;
+		}
+	}
+}
