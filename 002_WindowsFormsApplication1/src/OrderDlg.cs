@@ -38,9 +38,9 @@ namespace WindowsFormsApplication1
             button2.DialogResult = DialogResult.Cancel;
             // Each level starts as ascending. initselect switches a level to descending where its
             // stored entry says so.
-            forder1.Select();
-            forder3.Select();
-            forder5.Select();
+            forder1.Checked = true;
+            forder3.Checked = true;
+            forder5.Checked = true;
             // When there is no stored choice, only the first level is filled, with nothing
             // selected. The other two stay disabled until a column is picked.
             if ((str_selected == "") || (str_selected == null))
@@ -81,11 +81,11 @@ namespace WindowsFormsApplication1
                         // Anything other than exactly "asc" after trimming restores as descending.
                         if (i_2 == "asc")
                         {
-                            forder1.Select();
+                            forder1.Checked = true;
                         }
                         else
                         {
-                            forder2.Select();
+                            forder2.Checked = true;
                         }
                         // The level 1 handler has already locked the third level. It stays locked
                         // unless a second entry follows, whose handler enables it again.
@@ -95,22 +95,22 @@ namespace WindowsFormsApplication1
                         getfield(tablename, order2, i_1);
                         if (i_2 == "asc")
                         {
-                            forder3.Select();
+                            forder3.Checked = true;
                         }
                         else
                         {
-                            forder4.Select();
+                            forder4.Checked = true;
                         }
                         break;
                     case 3:
                         getfield(tablename, order3, i_1);
                         if (i_2 == "asc")
                         {
-                            forder5.Select();
+                            forder5.Checked = true;
                         }
                         else
                         {
-                            forder6.Select();
+                            forder6.Checked = true;
                         }
                         break;
                 }

@@ -250,6 +250,7 @@ namespace WindowsFormsApplication1
                 button2.Enabled = false;
             }
             where_sql.Text = create_sql();
+            where_str.Text = create_str();
         }
          
         private string create_sql()
@@ -281,7 +282,7 @@ namespace WindowsFormsApplication1
                         switch (where_from)
                         {
                             case"常量":
-                                sql = sql + " " + where_value;
+                                sql += where_value;
                                 break;
                             case"变量":
                                 sql = sql + "@@ \"" + where_value +"\"@";
