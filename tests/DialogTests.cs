@@ -48,7 +48,7 @@ namespace Tests
             using (OrderDlg dlg = Order(""))
             {
                 ComboBox order1 = Ui.Get<ComboBox>(dlg, "order1");
-                Assert.Equal(new[] { "id", "name", "born", "salary" }, order1.Items.Cast<string>());
+                Assert.Equal(new[] { "id", "name", "born", "salary", "nick" }, order1.Items.Cast<string>());
                 Ui.Pick(order1, "name");
                 Ui.Get<RadioButton>(dlg, "forder2").PerformClick();
                 Ui.Pick(Ui.Get<ComboBox>(dlg, "order2"), "born");
@@ -56,6 +56,10 @@ namespace Tests
                 Ui.Get<RadioButton>(dlg, "forder6").PerformClick();
                 Assert.Equal("order by name desc,born asc,salary desc", dlg.order_sql.Text);
                 Assert.Equal("name, desc|born, asc|salary, desc", dlg.order_str.Text);
+                // A new first column clears the levels below it.
+                Ui.Pick(order1, "id");
+                Assert.Equal("order by id desc", dlg.order_sql.Text);
+                Assert.Equal("id, desc", dlg.order_str.Text);
             }
         }
 
@@ -68,11 +72,15 @@ namespace Tests
                 Assert.Equal(11, Ui.OperatorsFor(dlg, "salary"));
                 Assert.Equal(9, Ui.OperatorsFor(dlg, "name"));
                 Assert.Equal(9, Ui.OperatorsFor(dlg, "born"));
+                Assert.Equal(9, Ui.OperatorsFor(dlg, "nick"));
                 Ui.AddRow(dlg, "name", "=", "Tom");
                 Ui.AddRow(dlg, "salary", ">", "100");
                 Ui.AddRow(dlg, "born", ">=", "2000-01-01");
                 Assert.Equal(" Where 1=1 And name = 'Tom' And salary > 100 And born >=" + DateConstant, dlg.where_sql.Text);
                 Assert.Equal("name,=,常量,Tom,字符型|salary,>,常量,100,数字型|born,>=,常量,2000-01-01,时间型", dlg.where_str.Text);
+                // As Windows clears the boxes after 添加: no selection left.
+                Ui.Get<ComboBox>(dlg, "where_op").SelectedIndex = -1;
+                Ui.Get<ComboBox>(dlg, "where_fieldname").SelectedIndex = -1;
             }
         }
     }
@@ -106,6 +114,17 @@ namespace Tests
                 Ui.Get<Button>(dlg, "button2").PerformClick();
                 Assert.Equal(" Where 1=1 And salary > 100", dlg.where_sql.Text);
                 Assert.Equal("salary,>,常量,100,数字型", dlg.where_str.Text);
+            }
+        }
+
+        [Fact]
+        public void Where_restores_lists_and_variables_and_takes_signed_decimals()
+        {
+            using (WhereDlg dlg = Where("born,=,变量,d,时间型|id,IN,常量,1,2,数字型"))
+            {
+                Ui.AddRow(dlg, "salary", ">", "-1.5");
+                Assert.Equal(" Where 1=1 And born =@@ \"d\"@ And id IN (1,2) And salary > -1.5", dlg.where_sql.Text);
+                Assert.Equal("born,=,变量,d,时间型|id,IN,常量,1,2,数字型|salary,>,常量,-1.5,数字型", dlg.where_str.Text);
             }
         }
 

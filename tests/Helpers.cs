@@ -40,7 +40,12 @@ namespace Tests
             Pick(Get<ComboBox>(dlg, "where_op"), op);
             Pick(Get<ComboBox>(dlg, "where_from"), "常量");
             Get<TextBox>(dlg, "where_value").Text = value;
+            // A refusal's message box is closed, so that the test goes on and fails on the result.
+            System.Windows.Forms.Timer close = new System.Windows.Forms.Timer { Interval = 200 };
+            close.Tick += (s, e) => { foreach (Form f in Application.OpenForms) { if (f.Modal) { f.Close(); break; } } };
+            close.Start();
             Get<Button>(dlg, "button1").PerformClick();
+            close.Stop();
         }
 
         public static int OperatorsFor(WhereDlg dlg, string field)
@@ -52,14 +57,14 @@ namespace Tests
 
     internal static class Shop
     {
-        // A table with a number, a text, a date and a money column.
+        // A table with a number, a text, a date, a money and a Unicode text column.
         public static string Make(string path)
         {
             SqliteConnection.CreateFile(path);
             using (SqliteConnection conn = new SqliteConnection("Data Source=" + path))
             {
                 conn.Open();
-                new SqliteCommand("create table people (id int primary key, name varchar(50), born datetime, salary money)", conn).ExecuteNonQuery();
+                new SqliteCommand("create table people (id int primary key, name varchar(50), born datetime, salary money, nick nvarchar(20))", conn).ExecuteNonQuery();
             }
             return path;
         }

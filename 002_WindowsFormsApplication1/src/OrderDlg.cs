@@ -157,6 +157,7 @@ namespace WindowsFormsApplication1
                     }
                     finally
                     {
+                        oleDbConnection.Dispose();
                         oleDbConnection = null;
                     }
                     form_field.SelectedIndex = flag_getindex;
@@ -207,6 +208,7 @@ namespace WindowsFormsApplication1
                     }
                     finally
                     {
+                        sqlconnection.Dispose();
                         sqlconnection = null;
                     }
                     form_field.SelectedIndex = flag_getindex;
@@ -304,8 +306,9 @@ namespace WindowsFormsApplication1
             {
                 groupBox2.Enabled = true;
                 groupBox3.Enabled = false;
-                // Choosing a first column reloads level 2 with nothing selected and locks level 3
-                // until a second column is chosen.
+                order3.SelectedIndex = -1;
+                // Choosing a first column reloads level 2 with nothing selected and clears and
+                // locks level 3 until a second column is chosen.
                 getfield(tablename, order2, "");
             }
             createordersql();

@@ -118,6 +118,7 @@ namespace WindowsFormsApplication1
                     }
                     finally
                     {
+                        conn.Dispose();
                         conn = null;
                     }
                     form_field.SelectedIndex = tmpindex;
@@ -165,8 +166,10 @@ namespace WindowsFormsApplication1
                     }
                     finally
                     {
+                        conn1.Dispose();
                         conn1 = null;
                     }
+                    form_field.SelectedIndex = tmpindex;
                     break;               
             }
         }
@@ -207,9 +210,13 @@ namespace WindowsFormsApplication1
             field_type = getfieldtype(where_fieldname.Text.Trim());
             if (field_type == "数字型" && where_from_str=="常量")
             {
-                string patten = "[^0-9]";
+                string patten = "^-?[0-9]+(\\.[0-9]+)?$";
+                if (where_op_str == "IN" || where_op_str == "NOT IN")
+                {
+                    patten = "^-?[0-9]+(\\.[0-9]+)?( *, *-?[0-9]+(\\.[0-9]+)?)*$";
+                }
                 Regex r = new Regex(patten);   
-                if (r.IsMatch(where_value_str))
+                if (!r.IsMatch(where_value_str))
                 {
                     MessageBox.Show("因为" + where_fieldname_str + "是数字型字段，参数属性中必须是数字型值！");
                     return;
@@ -373,6 +380,9 @@ namespace WindowsFormsApplication1
                                                 break;
                                         }
                                         break;
+                                    case "变量":
+                                        sql = sql + "@@ \"" + where_value + "\"@";
+                                        break;
                                     case "Session":
                                         switch (db_type0)
                                         {
@@ -430,8 +440,8 @@ namespace WindowsFormsApplication1
                     where_fieldname = ts1[0].ToString();
                     where_op = ts1[1].ToString();
                     where_from = ts1[2].ToString();
-                    where_value = ts1[3].ToString();
-                    field_type = ts1[4].ToString();
+                    where_value = string.Join(",", ts1, 3, ts1.Length - 4);
+                    field_type = ts1[ts1.Length - 1].ToString();
                     dataGridView1.Rows.Add(new Object[] { where_fieldname, where_op, where_from, where_value, field_type });
                 }
 
@@ -470,6 +480,7 @@ namespace WindowsFormsApplication1
                     }
                     finally
                     {
+                        conn.Dispose();
                         conn = null;
                     }
                     break;
@@ -513,6 +524,7 @@ namespace WindowsFormsApplication1
                     }
                     finally
                     {
+                        conn1.Dispose();
                         conn1 = null;
                     }
                     break;                
@@ -524,17 +536,35 @@ namespace WindowsFormsApplication1
                     case "Int16":
                     case "Decimal":
                     case "Int32":
+                    case "Int64":
+                    case "Byte":
+                    case "Single":
+                    case "Double":
                     case "int":
+                    case "bigint":
+                    case "smallint":
+                    case "tinyint":
+                    case "bit":
+                    case "decimal":
+                    case "numeric":
+                    case "float":
+                    case "real":
                     case "money":                   
+                    case "smallmoney":
                         field_type2 = "数字型";
                         break;
                     case "DateTime":
                     case"datetime":
+                    case "smalldatetime":
                         field_type2 = "时间型";
                         break;
                     case "String":
                     case "text":
                     case"varchar":
+                    case "char":
+                    case "nchar":
+                    case "nvarchar":
+                    case "ntext":
                         field_type2 = "字符型";
                     break;
                     default:
@@ -585,6 +615,10 @@ namespace WindowsFormsApplication1
         private void where_fieldname_SelectedIndexChanged(object sender, EventArgs e)
         {
             string fieldname = "";
+            if (where_fieldname.SelectedIndex < 0)
+            {
+                return;
+            }
             fieldname = where_fieldname.Items[where_fieldname.SelectedIndex].ToString().Trim();
             string field_type = getfieldtype(fieldname);
 
@@ -633,6 +667,10 @@ namespace WindowsFormsApplication1
         private void where_op_SelectedIndexChanged(object sender, EventArgs e)
         {
             string where_op2 = "";
+            if (where_op.SelectedIndex < 0)
+            {
+                return;
+            }
             where_op2 = where_op.Items[where_op.SelectedIndex].ToString().Trim();
             if (where_op2 == "IS NULL" || where_op2 == "IS NOT NULL")
             {
