@@ -210,10 +210,11 @@ namespace WindowsFormsApplication1
             field_type = getfieldtype(where_fieldname.Text.Trim());
             if (field_type == "数字型" && where_from_str=="常量")
             {
-                string patten = "^-?[0-9]+(\\.[0-9]+)?$";
+                string number = "-?[0-9]+(\\.[0-9]+)?";
+                string patten = "^" + number + "$";
                 if (where_op_str == "IN" || where_op_str == "NOT IN")
                 {
-                    patten = "^-?[0-9]+(\\.[0-9]+)?( *, *-?[0-9]+(\\.[0-9]+)?)*$";
+                    patten = "^" + number + "( *, *" + number + ")*$";
                 }
                 Regex r = new Regex(patten);   
                 if (!r.IsMatch(where_value_str))
