@@ -65,21 +65,21 @@ namespace WindowsFormsApplication1
         /// </summary>
         private void initselect()
         {
-            string[] i = str_selected.Split('|');
-            for (int j = 0; j < i.Length; j++)
+            string[] entries = str_selected.Split('|');
+            for (int j = 0; j < entries.Length; j++)
             {
-                // Each entry must contain a comma, or p[1] throws. A column name containing ',' or
-                // '|' would be split apart here.
-                string[] p = i[j].Split(',');
-                string i_1 = p[0].ToString().Trim();
-                string i_2 = p[1].ToString().Trim();
+                // Each entry must contain a comma, or entry[1] throws. A column name containing ','
+                // or '|' would be split apart here.
+                string[] entry = entries[j].Split(',');
+                string column = entry[0].ToString().Trim();
+                string direction = entry[1].ToString().Trim();
                 // Entries beyond the third are ignored.
                 switch (j + 1)
                 {
                     case 1:
-                        getfield(tablename, order1, i_1);
+                        getfield(tablename, order1, column);
                         // Anything other than exactly "asc" after trimming restores as descending.
-                        if (i_2 == "asc")
+                        if (direction == "asc")
                         {
                             forder1.Checked = true;
                         }
@@ -92,8 +92,8 @@ namespace WindowsFormsApplication1
                         groupBox3.Enabled = false;
                         break;
                     case 2:
-                        getfield(tablename, order2, i_1);
-                        if (i_2 == "asc")
+                        getfield(tablename, order2, column);
+                        if (direction == "asc")
                         {
                             forder3.Checked = true;
                         }
@@ -103,8 +103,8 @@ namespace WindowsFormsApplication1
                         }
                         break;
                     case 3:
-                        getfield(tablename, order3, i_1);
-                        if (i_2 == "asc")
+                        getfield(tablename, order3, column);
+                        if (direction == "asc")
                         {
                             forder5.Checked = true;
                         }
@@ -130,22 +130,22 @@ namespace WindowsFormsApplication1
                 case 1:
                     dbconn = new Data.DBConn();
                     System.Data.OleDb.OleDbConnection oleDbConnection = dbconn.getAccessConn(server_txt0);
-                    int flag_getindex = -1;
+                    int selected_index = -1;
                     try
                     {
                         oleDbConnection.Open();
-                        System.Data.DataTable Columns = new System.Data.DataTable();
+                        System.Data.DataTable columns = new System.Data.DataTable();
                         // The restrictions are catalog, schema, table and column, and only the
                         // table is filtered.
-                        Columns = oleDbConnection.GetOleDbSchemaTable(System.Data.OleDb.OleDbSchemaGuid.Columns, new object[] { null, null, table2, null });
+                        columns = oleDbConnection.GetOleDbSchemaTable(System.Data.OleDb.OleDbSchemaGuid.Columns, new object[] { null, null, table2, null });
                         form_field.Items.Clear();
-                        for (int i = 0; i < Columns.Rows.Count; i++)
+                        for (int i = 0; i < columns.Rows.Count; i++)
                         {
-                            string insert_field_name_trim = Columns.Rows[i]["COLUMN_NAME"].ToString();
-                            form_field.Items.Add(insert_field_name_trim);
-                            if (str_selected == insert_field_name_trim)
+                            string field_name = columns.Rows[i]["COLUMN_NAME"].ToString();
+                            form_field.Items.Add(field_name);
+                            if (str_selected == field_name)
                             {
-                                flag_getindex = i;
+                                selected_index = i;
                             }
                         }
                         oleDbConnection.Dispose();
@@ -160,11 +160,11 @@ namespace WindowsFormsApplication1
                         oleDbConnection.Dispose();
                         oleDbConnection = null;
                     }
-                    form_field.SelectedIndex = flag_getindex;
+                    form_field.SelectedIndex = selected_index;
                     break;
                 case 2:
                 case 3:                     
-                    flag_getindex = -1;
+                    selected_index = -1;
                     dbconn = new Data.DBConn();
                     System.Data.SqlClient.SqlConnection sqlconnection = dbconn.getSqlConn(server_txt0, db_name0, user_name0, user_pass0);
                     try
@@ -185,12 +185,12 @@ namespace WindowsFormsApplication1
                             System.Data.SqlClient.SqlDataReader thisReader = thisCommand.ExecuteReader();
                             while (thisReader.Read())
                             {
-                                String insert_field_name_trim = "";
-                                insert_field_name_trim = thisReader["Name"].ToString();
-                                form_field.Items.Add(insert_field_name_trim);
-                                if (str_selected == insert_field_name_trim)
+                                String field_name = "";
+                                field_name = thisReader["Name"].ToString();
+                                form_field.Items.Add(field_name);
+                                if (str_selected == field_name)
                                 {
-                                    flag_getindex = i;
+                                    selected_index = i;
                                 }
                                 // i counts the rows read, so it matches the index of the item just
                                 // added.
@@ -211,7 +211,7 @@ namespace WindowsFormsApplication1
                         sqlconnection.Dispose();
                         sqlconnection = null;
                     }
-                    form_field.SelectedIndex = flag_getindex;
+                    form_field.SelectedIndex = selected_index;
                     break;
             }
         }
@@ -226,74 +226,74 @@ namespace WindowsFormsApplication1
             orderstr = "";
             if (order1.SelectedIndex >= 0)
             {
-                string[] i = new string[5];
-                i[0] = "";
-                i[1] = "";
-                i[2] = "";
-                i[3] = "";
-                string[] j = new string[5];
-                j[0] = "";
-                j[1] = "";
-                j[2] = "";
-                j[3] = "";
+                string[] sql_parts = new string[5];
+                sql_parts[0] = "";
+                sql_parts[1] = "";
+                sql_parts[2] = "";
+                sql_parts[3] = "";
+                string[] str_parts = new string[5];
+                str_parts[0] = "";
+                str_parts[1] = "";
+                str_parts[2] = "";
+                str_parts[3] = "";
                 string s;
                 if (order1.SelectedIndex >= 0)
                 {
                     s = order1.Items[order1.SelectedIndex].ToString();
-                    i[0] += s;
-                    j[0] = j[0] + s + ",";
+                    sql_parts[0] += s;
+                    str_parts[0] = str_parts[0] + s + ",";
                     if (forder1.Checked)
                     {
-                        i[0] += " asc,";
-                        j[0] += " asc,";
+                        sql_parts[0] += " asc,";
+                        str_parts[0] += " asc,";
                     }
                     if (forder2.Checked)
                     {
-                        i[0] += " desc,";
-                        j[0] += " desc,";
+                        sql_parts[0] += " desc,";
+                        str_parts[0] += " desc,";
                     }
-                    createsql+= i[0];
-                    j[0] = j[0].Substring(0, j[0].Length - 1) + "|";
-                    orderstr += j[0];
+                    createsql+= sql_parts[0];
+                    str_parts[0] = str_parts[0].Substring(0, str_parts[0].Length - 1) + "|";
+                    orderstr += str_parts[0];
                 }
                 if (order2.SelectedIndex >= 0)
                 {
                     s = order2.Items[order2.SelectedIndex].ToString();
-                    i[1] += s;
-                    j[1] = j[1] + s + ",";
+                    sql_parts[1] += s;
+                    str_parts[1] = str_parts[1] + s + ",";
                     if (forder3.Checked)
                     {
-                        i[1] += " asc,";
-                        j[1] += " asc,";
+                        sql_parts[1] += " asc,";
+                        str_parts[1] += " asc,";
                     }
                     if (forder4.Checked)
                     {
-                        i[1] += " desc,";
-                        j[1] += " desc,";
+                        sql_parts[1] += " desc,";
+                        str_parts[1] += " desc,";
                     }
-                    createsql+= i[1];
-                    j[1] = j[1].Substring(0, j[1].Length - 1) + "|";
-                    orderstr += j[1];
+                    createsql+= sql_parts[1];
+                    str_parts[1] = str_parts[1].Substring(0, str_parts[1].Length - 1) + "|";
+                    orderstr += str_parts[1];
                 }
                 if (order3.SelectedIndex >= 0)
                 {
                     s = order3.Items[order3.SelectedIndex].ToString();
-                    i[2] += s;
-                    j[2] = j[2] + s + ",";
+                    sql_parts[2] += s;
+                    str_parts[2] = str_parts[2] + s + ",";
 
                     if (forder5.Checked)
                     {
-                        i[2] += " asc,";
-                        j[2] += " asc,";
+                        sql_parts[2] += " asc,";
+                        str_parts[2] += " asc,";
                     }
                     if (forder6.Checked)
                     {
-                        i[2] += " desc,";
-                        j[2] += " desc,";
+                        sql_parts[2] += " desc,";
+                        str_parts[2] += " desc,";
                     }
-                    createsql+= i[2];
-                    j[2] = j[2].Substring(0, j[2].Length - 1) + "|";
-                    orderstr += j[2];
+                    createsql+= sql_parts[2];
+                    str_parts[2] = str_parts[2].Substring(0, str_parts[2].Length - 1) + "|";
+                    orderstr += str_parts[2];
                 }
                 // Drops the comma and the '|' left after the last level.
                 order_sql.Text=createsql.Substring(0,createsql.Length -1);

@@ -87,7 +87,7 @@ namespace WindowsFormsApplication1
 
         private void getfield(string table2, ComboBox form_field, string str_selected)
         {
-            int tmpindex=-1;
+            int selected_index=-1;
             switch (db_type0)
             {
                 case 1:
@@ -96,17 +96,17 @@ namespace WindowsFormsApplication1
                     try
                     {
                         conn.Open();
-                        DataTable dtmp = new DataTable();
-                        dtmp = conn.GetOleDbSchemaTable(OleDbSchemaGuid.Columns, new object[] { null, null, table2, null });
+                        DataTable columns = new DataTable();
+                        columns = conn.GetOleDbSchemaTable(OleDbSchemaGuid.Columns, new object[] { null, null, table2, null });
                         form_field.Items.Clear();
-                        for (int i = 0; i < dtmp.Rows.Count; i++)
+                        for (int i = 0; i < columns.Rows.Count; i++)
                         {
-                            string tmpstr = "";
-                            tmpstr = dtmp.Rows[i]["COLUMN_NAME"].ToString();
-                            form_field.Items.Add(tmpstr);
-                            if (str_selected == tmpstr)
+                            string field_name = "";
+                            field_name = columns.Rows[i]["COLUMN_NAME"].ToString();
+                            form_field.Items.Add(field_name);
+                            if (str_selected == field_name)
                             {
-                                tmpindex = i;
+                                selected_index = i;
                             }
                         }
                         conn.Dispose();
@@ -121,12 +121,12 @@ namespace WindowsFormsApplication1
                         conn.Dispose();
                         conn = null;
                     }
-                    form_field.SelectedIndex = tmpindex;
+                    form_field.SelectedIndex = selected_index;
                     break;
                                 
                 case 2:
                 case 3:
-                    tmpindex = -1;                  
+                    selected_index = -1;                  
                     DBConn sql_conn = new DBConn();
                     SqlConnection conn1 = sql_conn.getSqlConn(server_txt0, db_name0, user_name0, user_pass0);
                     try
@@ -142,14 +142,14 @@ namespace WindowsFormsApplication1
                             SqlDataReader myreader1 = mycommand.ExecuteReader();
                             while (myreader1.Read())
                             {
-                                string tmpstr = "";
-                                tmpstr = myreader1["Name"].ToString();
+                                string field_name = "";
+                                field_name = myreader1["Name"].ToString();
 
-                                form_field.Items.Add(tmpstr);
+                                form_field.Items.Add(field_name);
 
-                                if (str_selected == tmpstr)
+                                if (str_selected == field_name)
                                 {
-                                    tmpindex = i;
+                                    selected_index = i;
                                 }
                                 i++;
                             }
@@ -169,7 +169,7 @@ namespace WindowsFormsApplication1
                         conn1.Dispose();
                         conn1 = null;
                     }
-                    form_field.SelectedIndex = tmpindex;
+                    form_field.SelectedIndex = selected_index;
                     break;               
             }
         }
@@ -211,12 +211,12 @@ namespace WindowsFormsApplication1
             if (field_type == "数字型" && where_from_str=="常量")
             {
                 string number = "-?[0-9]+(\\.[0-9]+)?";
-                string patten = "^" + number + "$";
+                string pattern = "^" + number + "$";
                 if (where_op_str == "IN" || where_op_str == "NOT IN")
                 {
-                    patten = "^" + number + "( *, *" + number + ")*$";
+                    pattern = "^" + number + "( *, *" + number + ")*$";
                 }
-                Regex r = new Regex(patten);   
+                Regex r = new Regex(pattern);   
                 if (!r.IsMatch(where_value_str))
                 {
                     MessageBox.Show("因为" + where_fieldname_str + "是数字型字段，参数属性中必须是数字型值！");
@@ -423,26 +423,26 @@ namespace WindowsFormsApplication1
         {
             if (str.Length > 0)
             {
-                string[] mystring = str.Split('|');
+                string[] rows = str.Split('|');
                 string where_fieldname;
                 string where_op;
                 string where_from;
                 string where_value;
                 string field_type;
-                string[] ts1;
-                foreach (string s in mystring)
+                string[] cells;
+                foreach (string s in rows)
                 {
                     where_fieldname = "";
                     where_op = "";
                     where_from = "";
                     where_value = "";
                     field_type = "";
-                    ts1 = s.ToString().Split(',');
-                    where_fieldname = ts1[0].ToString();
-                    where_op = ts1[1].ToString();
-                    where_from = ts1[2].ToString();
-                    where_value = string.Join(",", ts1, 3, ts1.Length - 4);
-                    field_type = ts1[ts1.Length - 1].ToString();
+                    cells = s.ToString().Split(',');
+                    where_fieldname = cells[0].ToString();
+                    where_op = cells[1].ToString();
+                    where_from = cells[2].ToString();
+                    where_value = string.Join(",", cells, 3, cells.Length - 4);
+                    field_type = cells[cells.Length - 1].ToString();
                     dataGridView1.Rows.Add(new Object[] { where_fieldname, where_op, where_from, where_value, field_type });
                 }
 
@@ -468,8 +468,8 @@ namespace WindowsFormsApplication1
                         conn.Open();
 
                         string sql = "select " + quote_name(fieldname) + " from " + quote_name(tablename);
-                        OleDbCommand commond = new OleDbCommand(sql, conn);
-                        OleDbDataReader dr = commond.ExecuteReader();
+                        OleDbCommand command = new OleDbCommand(sql, conn);
+                        OleDbDataReader dr = command.ExecuteReader();
                         field_type = dr.GetFieldType(0).ToString().Replace("System.", "");
                         dr.Close();                       
                         conn.Dispose();
