@@ -71,8 +71,8 @@ namespace WindowsFormsApplication1
                 // Each entry must contain a comma, or entry[1] throws. A column name containing ','
                 // or '|' would be split apart here.
                 string[] entry = entries[j].Split(',');
-                string column = entry[0].ToString().Trim();
-                string direction = entry[1].ToString().Trim();
+                string column = entry[0].Trim();
+                string direction = entry[1].Trim();
                 // Entries beyond the third are ignored.
                 switch (j + 1)
                 {
@@ -134,10 +134,9 @@ namespace WindowsFormsApplication1
                     try
                     {
                         oleDbConnection.Open();
-                        System.Data.DataTable columns = new System.Data.DataTable();
                         // The restrictions are catalog, schema, table and column, and only the
                         // table is filtered.
-                        columns = oleDbConnection.GetOleDbSchemaTable(System.Data.OleDb.OleDbSchemaGuid.Columns, new object[] { null, null, table2, null });
+                        System.Data.DataTable columns = oleDbConnection.GetOleDbSchemaTable(System.Data.OleDb.OleDbSchemaGuid.Columns, new object[] { null, null, table2, null });
                         form_field.Items.Clear();
                         for (int i = 0; i < columns.Rows.Count; i++)
                         {
@@ -185,8 +184,7 @@ namespace WindowsFormsApplication1
                             System.Data.SqlClient.SqlDataReader thisReader = thisCommand.ExecuteReader();
                             while (thisReader.Read())
                             {
-                                String field_name = "";
-                                field_name = thisReader["Name"].ToString();
+                                string field_name = thisReader["Name"].ToString();
                                 form_field.Items.Add(field_name);
                                 if (str_selected == field_name)
                                 {

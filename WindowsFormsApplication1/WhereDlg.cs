@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using Data;
-using Bll;
 using System.Data.OleDb;
 using System.Data.SqlClient;
 using System.Text.RegularExpressions;
@@ -96,13 +95,11 @@ namespace WindowsFormsApplication1
                     try
                     {
                         conn.Open();
-                        DataTable columns = new DataTable();
-                        columns = conn.GetOleDbSchemaTable(OleDbSchemaGuid.Columns, new object[] { null, null, table2, null });
+                        DataTable columns = conn.GetOleDbSchemaTable(OleDbSchemaGuid.Columns, new object[] { null, null, table2, null });
                         form_field.Items.Clear();
                         for (int i = 0; i < columns.Rows.Count; i++)
                         {
-                            string field_name = "";
-                            field_name = columns.Rows[i]["COLUMN_NAME"].ToString();
+                            string field_name = columns.Rows[i]["COLUMN_NAME"].ToString();
                             form_field.Items.Add(field_name);
                             if (str_selected == field_name)
                             {
@@ -142,8 +139,7 @@ namespace WindowsFormsApplication1
                             SqlDataReader myreader1 = mycommand.ExecuteReader();
                             while (myreader1.Read())
                             {
-                                string field_name = "";
-                                field_name = myreader1["Name"].ToString();
+                                string field_name = myreader1["Name"].ToString();
 
                                 form_field.Items.Add(field_name);
 
@@ -182,8 +178,8 @@ namespace WindowsFormsApplication1
             string where_value_str = "";
 
             string field_type = "";
-            where_fieldname_str = where_fieldname.Items[where_fieldname.SelectedIndex].ToString().Trim(); ;
-            where_op_str = where_op.Items[where_op.SelectedIndex].ToString().Trim(); ;
+            where_fieldname_str = where_fieldname.Items[where_fieldname.SelectedIndex].ToString().Trim();
+            where_op_str = where_op.Items[where_op.SelectedIndex].ToString().Trim();
             if (where_op_str != "IS NULL" && where_op_str != "IS NOT NULL")
             {
                 if (where_from.SelectedIndex == -1)
@@ -263,14 +259,11 @@ namespace WindowsFormsApplication1
          
         private string create_sql()
         {
-            int i = 0;
-            i = dataGridView1.Rows.Count;
-            string sql = "";
-            sql = " Where 1=1";
+            int i = dataGridView1.Rows.Count;
+            string sql = " Where 1=1";
             for (int j = 0; j < i; j++)
             {
-                string str_where_fieldname = "";
-                str_where_fieldname = dataGridView1.Rows[j].Cells[0].Value.ToString().Trim();
+                string str_where_fieldname = dataGridView1.Rows[j].Cells[0].Value.ToString().Trim();
                 sql = sql + " " + "And" + " " + str_where_fieldname;
 
                 str_where_fieldname = dataGridView1.Rows[j].Cells[1].Value.ToString().Trim();
@@ -432,17 +425,12 @@ namespace WindowsFormsApplication1
                 string[] cells;
                 foreach (string s in rows)
                 {
-                    where_fieldname = "";
-                    where_op = "";
-                    where_from = "";
-                    where_value = "";
-                    field_type = "";
-                    cells = s.ToString().Split(',');
-                    where_fieldname = cells[0].ToString();
-                    where_op = cells[1].ToString();
-                    where_from = cells[2].ToString();
+                    cells = s.Split(',');
+                    where_fieldname = cells[0];
+                    where_op = cells[1];
+                    where_from = cells[2];
                     where_value = string.Join(",", cells, 3, cells.Length - 4);
-                    field_type = cells[cells.Length - 1].ToString();
+                    field_type = cells[cells.Length - 1];
                     dataGridView1.Rows.Add(new Object[] { where_fieldname, where_op, where_from, where_value, field_type });
                 }
 
@@ -578,9 +566,7 @@ namespace WindowsFormsApplication1
         private string create_str()
         {
             StringBuilder str1 = new StringBuilder();
-            str1.Append("");
-            int i = 0;
-            i = dataGridView1.Rows.Count;
+            int i = dataGridView1.Rows.Count;
             for (int j = 0; j < i; j++)
             {
                 string where_fieldname = "";
@@ -604,12 +590,8 @@ namespace WindowsFormsApplication1
             {
                 str = str.Substring(0, str.Length - 1);
             }
-            else
-            {
-                str = str1.ToString();
-            }
      
-            return  str.ToString();
+            return  str;
             
         }
 
