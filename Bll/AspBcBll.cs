@@ -5,18 +5,18 @@ namespace Bll
         /// <summary>
         /// One shared data-access instance per AspBcBll; both methods go through it.
         /// </summary>
-        Dal.AspBcDal ab = new Dal.AspBcDal();
+        Dal.AspBcDal dal = new Dal.AspBcDal();
 
         public int addinfo(Model.AspBcModel model)
         {
-            return ab.add_aspbc(model);
+            return dal.add_aspbc(model);
         }
         /// <summary>
         /// Returns the row count from del_aspbc unchanged.
         /// </summary>
         public int delinfo(string server_txt)
         {
-            return ab.del_aspbc(server_txt);
+            return dal.del_aspbc(server_txt);
         }
 
     }

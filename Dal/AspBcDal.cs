@@ -11,8 +11,8 @@ namespace Dal
 		public int add_aspbc(AspBcModel model)
 		{
 			int returnint=0;
-			DBConn cs=new DBConn();
-			OleDbConnection conn=cs.getconn();
+			DBConn dbconn=new DBConn();
+			OleDbConnection conn=dbconn.getconn();
 			try
 			{
 				conn.Open();
@@ -80,8 +80,8 @@ namespace Dal
 		public int del_aspbc(string server_txt)
 		{
 			int returnint=0;
-			DBConn cs=new DBConn();
-			OleDbConnection conn=cs.getconn();
+			DBConn dbconn=new DBConn();
+			OleDbConnection conn=dbconn.getconn();
 			try
 			{
 				conn.Open();
