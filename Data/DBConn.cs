@@ -8,15 +8,13 @@ namespace Data
 			// directory.
 			string connString = @"Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + System.AppDomain.CurrentDomain.BaseDirectory + "\\db1.mdb";
 			// The connection is returned unopened; the caller opens, closes and disposes it.
-			System.Data.OleDb.OleDbConnection myConn = new System.Data.OleDb.OleDbConnection(connString);
-			return myConn;
+			return new System.Data.OleDb.OleDbConnection(connString);
 		}
 
 		public System.Data.OleDb.OleDbConnection getAccessConn(string tablepath)
 		{
 			string connString = @"Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + tablepath;
-			System.Data.OleDb.OleDbConnection myConn = new System.Data.OleDb.OleDbConnection(connString);
-			return myConn;
+			return new System.Data.OleDb.OleDbConnection(connString);
 		}
 
 		public System.Data.SqlClient.SqlConnection getSqlConn(string server_txt, string db_name, string user_name, string user_pass)
@@ -29,9 +27,7 @@ namespace Data
 			builder.PersistSecurityInfo = true;
 			builder.UserID = user_name ?? "";
 			builder.Password = user_pass ?? "";
-			string connString = builder.ConnectionString;
-			System.Data.SqlClient.SqlConnection myConn = new System.Data.SqlClient.SqlConnection(connString);
-			return myConn;
+			return new System.Data.SqlClient.SqlConnection(builder.ConnectionString);
 		}
 	}
 }
