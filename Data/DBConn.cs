@@ -11,9 +11,9 @@ namespace Data
 			return new System.Data.OleDb.OleDbConnection(connString);
 		}
 
-		public System.Data.OleDb.OleDbConnection getAccessConn(string tablepath)
+		public System.Data.OleDb.OleDbConnection getAccessConn(string filepath)
 		{
-			string connString = @"Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + tablepath;
+			string connString = @"Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + filepath;
 			return new System.Data.OleDb.OleDbConnection(connString);
 		}
 
