@@ -266,17 +266,17 @@ namespace WindowsFormsApplication1
                 string str_where_fieldname = dataGridView1.Rows[j].Cells[0].Value.ToString().Trim();
                 sql = sql + " " + "And" + " " + str_where_fieldname;
 
-                str_where_fieldname = dataGridView1.Rows[j].Cells[1].Value.ToString().Trim();
+                string where_op = dataGridView1.Rows[j].Cells[1].Value.ToString().Trim();
                 string where_from = dataGridView1.Rows[j].Cells[2].Value.ToString().Trim();
                 string where_value = dataGridView1.Rows[j].Cells[3].Value.ToString().Trim();
                 string field_type = dataGridView1.Rows[j].Cells[4].Value.ToString().Trim();
 
 
-                switch (str_where_fieldname)
+                switch (where_op)
                 {
                     case "IS NULL":
                     case "IS NOT NULL":
-                        sql = sql + " " + str_where_fieldname;
+                        sql = sql + " " + where_op;
                         break;
                     case "LIKE":
                         sql += " like '%";
@@ -300,7 +300,7 @@ namespace WindowsFormsApplication1
                         break;
                     case "IN":
                     case "NOT IN":
-                        sql = sql + " " + str_where_fieldname + " (";
+                        sql = sql + " " + where_op + " (";
                         switch (where_from)
                         {
                             case "常量":
@@ -321,7 +321,7 @@ namespace WindowsFormsApplication1
                         break;
                         
                     default:
-                        sql = sql + " " + str_where_fieldname;
+                        sql = sql + " " + where_op;
                         switch (field_type)
                         {
                             case"数字型":
